@@ -1,0 +1,14 @@
+namespace Ripper
+{
+	public enum RipFormat
+	{
+		/// <summary>
+		/// Unknown is 0, the default, and what ripFormat returns with nothing checked.
+		/// </summary>
+		Unknown,
+		MFF,
+		WAV,
+		WMA,
+		MP3,
+	}
+}
