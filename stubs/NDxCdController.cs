@@ -1,0 +1,43 @@
+// Stand-in for the NDxCdController library, the CD player (a device): it plays no sound. The disc
+// is the one libCDRip.so reads: the *.wav files, sorted by name, in the folder named by CDRIP_DISC.
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Stubs;
+
+namespace NDxCdController
+{
+    public class CDDevice : IDisposable
+    {
+        private int track;
+
+        public CDDevice(Control owner) { }
+
+        public void ChangeDrive(int driveId) { }
+
+        /// <summary>The one-based number of the track to play.</summary>
+        public void SetTrack(int track)
+        {
+            this.track = track;
+        }
+
+        /// <summary>The chosen track's length.</summary>
+        public int TrackDurationMs
+        {
+            get
+            {
+                string[] tracks = Directory.GetFiles(Environment.GetEnvironmentVariable("CDRIP_DISC"), "*.wav")
+                    .OrderBy(name => name, StringComparer.Ordinal).ToArray();
+                Wav wav = Wav.Read(tracks[track - 1]);
+                return (int)(wav.Data.LongLength * 1000 / wav.BytesPerSecond);
+            }
+        }
+
+        public void Play() { }
+
+        public void Stop() { }
+
+        public void Dispose() { }
+    }
+}
