@@ -381,13 +381,13 @@ namespace Ripper
 
             length = StartRecordingFromDevice(mixer.GetAssociatedDevice(aux).FullName, false);
 
-            // As in the CD path, the rendering form is created before the encoding thread that
-            // closes it starts. The single step is shown as already complete.
+            // As in the CD path, the encoding thread that closes the rendering form starts once the
+            // form is shown. The single step is shown as already complete.
             renderForm = new RenderingForm(0, 1);
             renderForm.SetProgressBarValue(1);
 
             ThreadDoLoopbackEncoding = new Thread(DoLoopbackEncoding);
-            ThreadDoLoopbackEncoding.Start(length);
+            renderForm.Shown += delegate { ThreadDoLoopbackEncoding.Start(length); };
 
             renderForm.ShowDialog(this);
 
@@ -420,7 +420,7 @@ namespace Ripper
             renderForm.SetProgressBarValue(1);
 
             ThreadDoLoopbackEncoding = new Thread(DoLoopbackEncoding);
-            ThreadDoLoopbackEncoding.Start(length);
+            renderForm.Shown += delegate { ThreadDoLoopbackEncoding.Start(length); };
 
             renderForm.ShowDialog(this);
 
@@ -719,9 +719,9 @@ namespace Ripper
         {
             DoCDWaveRip();
 
-            // renderForm must be assigned before the encoding thread starts, because that thread
-            // calls SetProgressBarValue and DoClose on it. DoCDWaveRip returns only after the WAV
-            // ripping dialog has closed.
+            // The encoding thread calls SetProgressBarValue and DoClose on renderForm, so it starts
+            // only once the form is shown. DoCDWaveRip returns only after the WAV ripping dialog
+            // has closed.
             if (targetSelectionForAudioCD.RipToSingleFile)
             {
                 renderForm = new RenderingForm(0, 1);
@@ -733,7 +733,7 @@ namespace Ripper
             }
 
             ThreadDoCDRipEncoding = new Thread(DoCDRipEncoding);
-            ThreadDoCDRipEncoding.Start();
+            renderForm.Shown += delegate { ThreadDoCDRipEncoding.Start(); };
 
             renderForm.ShowDialog(this);
 

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 /// <summary>
 /// The tests' driver: started with the program's own arguments, it runs Ripper.exe's entry point
 /// and works its open windows as a user would, on commands read from stdin, one a line:
-/// "click KEY" (a disabled control answers "disabled"), "get KEY PROPERTY", "set KEY PROPERTY VALUE", "message" (the open message box's
-/// text). KEY is a visible control's Name or Text. Each command gets one answer line, led by "=".
+/// "click|KEY" (a disabled control answers "disabled"), "get|KEY|PROPERTY", "set|KEY|PROPERTY|VALUE",
+/// "message" (the open message box's text). KEY is a visible control's Name or Text. Each command gets one answer line, led by "=".
 /// </summary>
 static class Driver
 {
@@ -26,7 +26,7 @@ static class Driver
         string line;
         while ((line = Console.In.ReadLine()) != null)
         {
-            string[] words = line.Split(new[] { ' ' }, 4);
+            string[] words = line.Split('|');
             string answer;
             try
             {
@@ -54,7 +54,6 @@ static class Driver
         {
             return "missing";
         }
-        MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
         switch (words[0])
         {
             case "click":
@@ -62,7 +61,7 @@ static class Driver
                 {
                     return "disabled";
                 }
-                control.BeginInvoke(new Action(() => onClick.Invoke(control, new object[] { EventArgs.Empty })));
+                control.BeginInvoke(new Action(() => Click(control)));
                 return "ok";
             case "get":
                 return Convert.ToString(control.GetType().GetProperty(words[2]).GetValue(control, null));
@@ -72,6 +71,20 @@ static class Driver
                 return "ok";
         }
         return "unknown command";
+    }
+
+    /// <summary>Clicks as a user does. What the click throws ends the program, as nothing handles it.</summary>
+    static void Click(Control control)
+    {
+        try
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+        catch (TargetInvocationException e)
+        {
+            Console.Error.WriteLine(e.InnerException);
+            Environment.Exit(3);
+        }
     }
 
     /// <summary>The open windows, the latest first.</summary>

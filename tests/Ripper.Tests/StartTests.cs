@@ -11,7 +11,7 @@ namespace Ripper.Tests
         {
             using (var wizard = new Wizard(Wizard.NewFolder(), null, "Lab1", "en"))
             {
-                wizard.Until("get radioButtonAudioCD Checked", "True");
+                wizard.Until("get|radioButtonAudioCD|Checked", "True");
                 Assert.Equal("Select source for the ripping operation", wizard.Get("labelSelectSourceInfo"));
                 Assert.Equal("&Next >", wizard.Get("buttonNext"));
                 Assert.Equal("False", wizard.Get("buttonBack", "Enabled"));
@@ -43,7 +43,7 @@ namespace Ripper.Tests
             {
                 using (var wizard = new Wizard(Wizard.NewFolder(), null, "Lab1", "xx-TEST"))
                 {
-                    wizard.Until("get buttonNext Text", "&Weiter >");
+                    wizard.Until("get|buttonNext|Text", "&Weiter >");
                     Assert.Equal("Audio-CD", wizard.Get("radioButtonAudioCD"));
                     Assert.Equal("Select source", wizard.Get("labelSelectSource"));
                 }
@@ -61,16 +61,16 @@ namespace Ripper.Tests
             Wizard.Associate(home, new Dictionary<string, string> { { "Internet", "/nowhere/internet.wav" } });
             using (var wizard = new Wizard(home, null, "Lab1", "en"))
             {
-                wizard.Until("get radioButtonInternetAudio Enabled", "True");
-                Assert.Equal("disabled", wizard.Send("click radioButtonLineIn"));
+                wizard.Until("get|radioButtonInternetAudio|Enabled", "True");
+                Assert.Equal("disabled", wizard.Send("click|radioButtonLineIn"));
 
                 wizard.Click("radioButtonInternetAudio");
                 wizard.Click("buttonNext");
-                wizard.Until("get buttonNext Text", "Record");
+                wizard.Until("get|buttonNext|Text", "Record");
                 Assert.Equal(home + "\\MyRip.MFF", wizard.Get("labelTargetFile"));
 
                 wizard.Click("buttonBack");
-                wizard.Until("get buttonNext Text", "Next >");
+                wizard.Until("get|buttonNext|Text", "Next >");
                 Assert.Equal("True", wizard.Get("radioButtonAudioCD", "Visible"));
             }
         }

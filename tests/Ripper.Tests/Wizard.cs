@@ -78,12 +78,12 @@ namespace Ripper.Tests
 
         public void Click(string key)
         {
-            Assert.Equal("ok", Send("click " + key));
+            Assert.Equal("ok", Send("click|" + key));
         }
 
         public string Get(string key, string property = "Text")
         {
-            return Send("get " + key + " " + property);
+            return Send("get|" + key + "|" + property);
         }
 
         /// <summary>Waits for a message box, then gives its text.</summary>
