@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -49,6 +51,22 @@ namespace Ripper.Tests
                 writer.Write(Encoding.ASCII.GetBytes("data"));
                 writer.Write(data.Length);
                 writer.Write(data);
+            }
+        }
+
+        /// <summary>ffprobe's name for the file's format, and its length in seconds.</summary>
+        public static (string, double) Probe(string path)
+        {
+            var start = new ProcessStartInfo("ffprobe", "-v error -show_entries format=format_name,duration -of csv=p=0 \"" + path + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (Process ffprobe = Process.Start(start))
+            {
+                string[] answer = ffprobe.StandardOutput.ReadToEnd().Trim().Split(',');
+                ffprobe.WaitForExit();
+                return (answer[0], double.Parse(answer[1], CultureInfo.InvariantCulture));
             }
         }
 

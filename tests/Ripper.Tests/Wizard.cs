@@ -11,7 +11,8 @@ namespace Ripper.Tests
 {
     /// <summary>
     /// The program as a user starts it: the tests' driver runs Ripper.exe's entry point with the
-    /// given arguments and MONO_IOMAP=all, in a folder of its own that is also the home folder,
+    /// given arguments and MONO_IOMAP=all, in a folder of its own that is also the home folder
+    /// and holds the temporary folder,
     /// and works its windows (see tests/Driver).
     /// </summary>
     sealed class Wizard : IDisposable
@@ -40,6 +41,7 @@ namespace Ripper.Tests
             };
             start.EnvironmentVariables["HOME"] = home;
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            start.EnvironmentVariables["TMPDIR"] = Directory.CreateDirectory(Path.Combine(home, "tmp")).FullName;
             start.EnvironmentVariables.Remove("CDRIP_DISC");
             if (disc != null)
             {
