@@ -13,7 +13,9 @@ namespace Ripper
                 toolTipTargetFolder.SetToolTip(labelRipTargetFolder, labelRipTargetFolder.Text);
             } }
 
-        public bool MP3Support { get { return radioButtonMP3.Enabled; } set { radioButtonMP3.Enabled = value; } }
+        // Kept apart from the button's Enabled, which reads false while a modal dialog disables the form.
+        private bool mp3Support;
+        public bool MP3Support { get { return mp3Support; } set { mp3Support = radioButtonMP3.Enabled = value; } }
 
         public RipFormat RipTargetFormat { get {
                 if (radioButtonMFF.Checked)

@@ -24,12 +24,14 @@ namespace Ripper
 		}
 
 		/// <summary>
-		/// Only enables or disables the MP3 button; the checked format is left as it is.
+		/// Only enables or disables the MP3 button; the checked format is left as it is. Kept apart
+		/// from the button's Enabled, which reads false while a modal dialog disables the form.
 		/// </summary>
+		private bool mp3Support;
 		public bool MP3Support
 		{
-			get { return radioButtonMP3.Enabled; }
-			set { radioButtonMP3.Enabled = value; }
+			get { return mp3Support; }
+			set { mp3Support = radioButtonMP3.Enabled = value; }
 		}
 
 		public string TargetFilename
