@@ -2,8 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Xml.Linq;
 using Xunit;
 
 namespace Ripper.Tests
@@ -67,6 +69,15 @@ namespace Ripper.Tests
                 string[] answer = ffprobe.StandardOutput.ReadToEnd().Trim().Split(',');
                 ffprobe.WaitForExit();
                 return (answer[0], double.Parse(answer[1], CultureInfo.InvariantCulture));
+            }
+        }
+
+        /// <summary>The SMIL document of an MFF file.</summary>
+        public static XElement Smil(ZipArchive mff)
+        {
+            using (Stream entry = mff.GetEntry("index.smil").Open())
+            {
+                return XElement.Load(entry);
             }
         }
 

@@ -32,11 +32,7 @@ namespace Ripper.Tests
                 string audio = "my_SANAKOCDAudio." + (mp3 ? "MP3" : "WMA");
                 using (var mff = ZipFile.OpenRead(Path.Combine(home, "my_SANAKOCDAudio.MFF")))
                 {
-                    XElement smil;
-                    using (Stream entry = mff.GetEntry("index.smil").Open())
-                    {
-                        smil = XElement.Load(entry);
-                    }
+                    XElement smil = Audio.Smil(mff);
                     XElement main = smil.Descendants("audio").Single();
                     Assert.Equal(audio, (string)main.Attribute("src"));
                     Assert.Equal("5000ms", (string)main.Attribute("dur"));

@@ -53,11 +53,7 @@ namespace Ripper.Tests
                     case "MFF":
                         using (var mff = ZipFile.OpenRead(target))
                         {
-                            XElement smil;
-                            using (Stream entry = mff.GetEntry("index.smil").Open())
-                            {
-                                smil = XElement.Load(entry);
-                            }
+                            XElement smil = Audio.Smil(mff);
                             XElement audio = smil.Descendants("audio").Single();
                             Assert.Equal("lesson.MP3", (string)audio.Attribute("src"));
                             string length = (string)audio.Attribute("dur");
