@@ -70,6 +70,6 @@ namespace Ripper
 		public static extern int RIP_Error();
 
 		public delegate void DelegateSetProgressCallback(int track, int count);
-		public delegate void DelegateSetReadSectorCallBack(int track, int sector, byte[] pBuffer, int count);
+		public delegate void DelegateSetReadSectorCallBack(int track, int sector, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] byte[] pBuffer, int count);
 	}
 }

@@ -101,6 +101,10 @@ namespace Ripper
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -87,6 +87,10 @@ namespace Ripper
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -157,7 +157,7 @@ namespace Ripper
             IntPtr[] iconHandle = new IntPtr[1];
             IntPtr[] smallIconHandle = new IntPtr[1];
 
-            ExtractIconEx("shell32.dll", 11, smallIconHandle, iconHandle, 1); // load big and small for normal and alt-tab application icons
+            ExtractIconEx("shell32.dll", 11, iconHandle, smallIconHandle, 1); // load big and small for normal and alt-tab application icons
 
             this.Icon = Icon.FromHandle(iconHandle[0]);
 
@@ -231,6 +231,7 @@ namespace Ripper
                 if (settings != null)
                 {
                     string tutorFilesPath = (string)settings.GetValue("TutorFilesPath");
+                    settings.Close();
 
                     if ((tutorFilesPath != null) && (tutorFilesPath != ""))
                     {
@@ -822,14 +823,13 @@ namespace Ripper
             // The save runs outside this call. Completion comes back through EventCall as
             // AnnotationRead.
             this.xmlParser.SetEventCall(TEventCall.SaveFileAsSmil);
+            MFFReady = false;
             this.xmlParser.EventCall();
 
-            MFFReady = false;
-
             // Busy-waits on this worker thread until EventCall receives AnnotationRead and sets
-            // MFFReady. The flag is cleared only after the save request has been issued, so the
-            // completion callback has to arrive after this assignment. If it never arrives, this
-            // thread never reaches DoClose and the rendering dialog stays open.
+            // MFFReady. The flag is cleared before the save request is issued, so a save that
+            // completes at once still ends the wait. If the callback never arrives, this thread
+            // never reaches DoClose and the rendering dialog stays open.
             while(!MFFReady)
             {
                 Thread.Sleep(100);
@@ -1049,7 +1049,7 @@ namespace Ripper
                         {
                             try
                             {
-                                File.Delete(Path.GetTempPath() + targetSelectionForAudioCD.RipFilePrefix + "PRIDELIOAudioCD.WMA");
+                                File.Delete(Path.GetTempPath() + targetSelectionForAudioCD.RipFilePrefix + "SANAKOCDAudio.WMA");
                             }
                             catch
                             {
@@ -1062,7 +1062,7 @@ namespace Ripper
                             {
                                 try
                                 {
-                                    File.Delete(Path.GetTempPath() + targetSelectionForAudioCD.RipFilePrefix + "Track_" + (trackNo + 1).ToString() + ".WMA");
+                                    File.Delete(Path.GetTempPath() + targetSelectionForAudioCD.RipFilePrefix + "SANAKOCDAudio_Track_" + (trackNo + 1).ToString() + ".WMA");
                                 }
                                 catch { }
                             }

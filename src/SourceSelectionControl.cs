@@ -62,8 +62,8 @@ namespace Ripper
 		{
 			get
 			{
-				// Every read rebuilds the drive list and resets the selection to the first drive,
-				// so any drive the user picked is lost.
+				// Every read rebuilds the drive list. The drive the user picked stays selected
+				// while it is still listed; otherwise the first drive is.
 				FillAvailableCDdrives();
 				return comboBoxCDDrives.Items.Count>0;
 			}
@@ -72,8 +72,8 @@ namespace Ripper
 		{
 			get
 			{
-				// Reading CDDriveSelected refills the list, so readiness is always checked on the
-				// first drive.
+				// Reading CDDriveSelected refills the list, keeping the selected drive, whose
+				// readiness is then checked.
 				if(CDDriveSelected == false)return false;
 				if(CDSelectionDone == false)return false;
 				return CD.RIP_IsCDReady( ((DriveItem)comboBoxCDDrives.SelectedItem).Letter);
@@ -138,18 +138,22 @@ namespace Ripper
 
 		private void FillAvailableCDdrives()
 		{
+			DriveItem selected = comboBoxCDDrives.SelectedItem as DriveItem;
+			int selectedIndex = 0;
 			// This also removes the blank placeholder item the designer adds to the list.
 			comboBoxCDDrives.Items.Clear();
 
 			for(int i=0; i<CD.RIP_GetCDDriveCount(); i++)
 			{
 				DriveItem newItem = new DriveItem(i,  CD.RIP_GetCDDriveLetter(i));
+				if(selected != null && selected.Letter == newItem.Letter)
+					selectedIndex = i;
 				comboBoxCDDrives.Items.Add(newItem);
 			}
 			// With no drives the index stays at -1, so CDSelectionDone reports false.
 			if(comboBoxCDDrives.Items.Count>0)
 			{
-				comboBoxCDDrives.SelectedIndex = 0;
+				comboBoxCDDrives.SelectedIndex = selectedIndex;
 			}
 		}
 

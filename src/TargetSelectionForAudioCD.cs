@@ -284,6 +284,7 @@ namespace Ripper
             dlg.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             if (dlg.ShowDialog(this) != DialogResult.OK)
             {
+                dlg.Dispose();
                 return;
             }
 
@@ -294,6 +295,7 @@ namespace Ripper
 
             this.labelRipTargetFolder.Text = dlg.SelectedPath;
             this.toolTipTargetFolder.SetToolTip(this.labelRipTargetFolder, this.labelRipTargetFolder.Text);
+            dlg.Dispose();
         }
     };
 };

@@ -90,6 +90,7 @@ namespace Ripper
 				labelTargetFile.Text = saveFileDialog.FileName;
 				toolTipTargetFile.SetToolTip(labelTargetFile, labelTargetFile.Text);
 			}
+			saveFileDialog.Dispose();
 		}
 
 		private void radioButtonMFF_CheckedChanged(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 // Stand-in for the NDxCdController library, the CD player (a device): it plays no sound. The disc
-// is the one libCDRip.so reads: the *.wav files, sorted by name, in the folder named by CDRIP_DISC.
+// is the one libCDRip.so reads: the *.wav files, sorted by name, in the drive's folder of those
+// that CDRIP_DISC names (separated by ':', the first for drive D).
 using System;
 using System.IO;
 using System.Linq;
@@ -10,11 +11,14 @@ namespace NDxCdController
 {
     public class CDDevice : IDisposable
     {
-        private int track;
+        private int track, driveId;
 
         public CDDevice(Control owner) { }
 
-        public void ChangeDrive(int driveId) { }
+        public void ChangeDrive(int driveId)
+        {
+            this.driveId = driveId;
+        }
 
         /// <summary>The one-based number of the track to play.</summary>
         public void SetTrack(int track)
@@ -27,7 +31,7 @@ namespace NDxCdController
         {
             get
             {
-                string[] tracks = Directory.GetFiles(Environment.GetEnvironmentVariable("CDRIP_DISC"), "*.wav")
+                string[] tracks = Directory.GetFiles(Environment.GetEnvironmentVariable("CDRIP_DISC").Split(':')[driveId], "*.wav")
                     .OrderBy(name => name, StringComparer.Ordinal).ToArray();
                 Wav wav = Wav.Read(tracks[track - 1]);
                 return (int)(wav.Data.LongLength * 1000 / wav.BytesPerSecond);

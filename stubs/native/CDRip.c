@@ -1,8 +1,9 @@
 /* Stand-in for CDRip.dll, the CD drive: there is no drive here. The folder named by the
    environment variable CDRIP_DISC is the disc in drive D, and its *.wav files, sorted by name,
-   are its audio tracks (PCM as on a CD). Without the variable there is no drive; with no .wav
-   file in the folder, drive D has no CD ready. Extraction copies tracks into WAV files in the
-   background, at four times real time, reporting progress as the callers expect. */
+   are its audio tracks (PCM as on a CD); more folders, separated by ':', are the discs in drives
+   E, F and on. Without the variable there is no drive; with no .wav file in its folder, a drive
+   has no CD ready. Extraction copies tracks into WAV files in the background, at four times
+   real time, reporting progress as the callers expect. */
 #include <dirent.h>
 #include <pthread.h>
 #include <stdio.h>
@@ -21,13 +22,25 @@ static volatile int running, stop;
 static int job_tracks[MAX_TRACKS], job_count, job_single;
 static char job_path[4096];
 
-static const char *disc(void) { return getenv("CDRIP_DISC"); }
+static char disc_folder[4096];
+
+/* The folder of the disc in drive D + index, or NULL where there is no such drive. */
+static const char *disc(int index)
+{
+    const char *list = index >= 0 ? getenv("CDRIP_DISC") : NULL, *end;
+    for (; list && index > 0; index--)
+        if ((list = strchr(list, ':'))) list++;
+    if (!list) return NULL;
+    end = strchr(list, ':');
+    snprintf(disc_folder, sizeof disc_folder, "%.*s", end ? (int)(end - list) : (int)strlen(list), list);
+    return disc_folder;
+}
 
 static int by_name(const void *a, const void *b) { return strcmp(a, b); }
 
-static int load_tracks(void)
+static int load_tracks(char drive)
 {
-    const char *folder = disc();
+    const char *folder = disc(drive - 'D');
     DIR *dir = folder ? opendir(folder) : NULL;
     struct dirent *entry;
     track_count = 0;
@@ -133,10 +146,10 @@ static int start(const int *trks, int count, const char *path, int single)
     return 0;
 }
 
-int RIP_GetCDDriveCount(void) { return disc() ? 1 : 0; }
-char RIP_GetCDDriveLetter(int index) { return index == 0 && disc() ? 'D' : 0; }
-int RIP_IsCDReady(char drive) { return drive == 'D' && load_tracks() > 0; }
-int RIP_Open(char drive) { return drive == 'D' && load_tracks() > 0; }
+int RIP_GetCDDriveCount(void) { int count = 0; while (disc(count)) count++; return count; }
+char RIP_GetCDDriveLetter(int index) { return disc(index) ? 'D' + index : 0; }
+int RIP_IsCDReady(char drive) { return load_tracks(drive) > 0; }
+int RIP_Open(char drive) { return load_tracks(drive) > 0; }
 void RIP_Close(void) {}
 int RIP_LockCD(void) { return 1; }
 int RIP_UnlockCD(void) { return 1; }

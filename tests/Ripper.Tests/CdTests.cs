@@ -25,12 +25,14 @@ namespace Ripper.Tests
         }
 
         [Fact]
-        public void TheTrackListOffersEveryTrackAndSelectAllChecksOrClearsThemAll()
+        public void TheTrackListOffersEveryTrackOfTheChosenDriveAndSelectAllChecksOrClearsThemAll()
         {
             string home = Wizard.NewFolder();
-            using (var wizard = new Wizard(home, Audio.Disc(home, 1, 1, 1), "Lab1", "en"))
+            string empty = Directory.CreateDirectory(Path.Combine(home, "empty")).FullName;
+            using (var wizard = new Wizard(home, empty + ":" + Audio.Disc(home, 1, 1, 1), "Lab1", "en"))
             {
                 wizard.Until("get|buttonNext|Text", "&Next >");
+                Assert.Equal("ok", wizard.Send("set|comboBoxCDDrives|SelectedIndex|1"));
                 wizard.Click("buttonNext");
                 wizard.Until("get|buttonNext|Text", "Rip CD");
                 Assert.Equal(new[] { "True", "True", "True", "missing" }, new[] { "Track 1", "Track 2", "Track 3", "Track 4" }.Select(t => wizard.Get(t, "Checked")));

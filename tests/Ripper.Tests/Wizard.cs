@@ -28,7 +28,7 @@ namespace Ripper.Tests
             return folder;
         }
 
-        /// <param name="disc">The folder that libCDRip.so takes as the disc in drive D, or null for no drive.</param>
+        /// <param name="disc">The folders, separated by ":", that libCDRip.so takes as the discs in drives D, E and on, or null for no drive.</param>
         public Wizard(string home, string disc, params string[] arguments)
         {
             Home = home;
