@@ -8,7 +8,7 @@ namespace Ripper
 	public static class CD
 	{
 		[DllImport("CDRip.dll", CharSet = CharSet.Auto)]
-		public static extern bool RIP_Open(char a);
+		public static extern bool RIP_Open(char drive);
 		[DllImport("CDRip.dll", CharSet = CharSet.Auto)]
 		public static extern void RIP_Close();
 		[DllImport("CDRip.dll", CharSet = CharSet.Auto)]

@@ -36,11 +36,11 @@ namespace Ripper
         /// <summary>
         /// The length is in milliseconds, as the TimeSpan construction below shows.
         /// </summary>
-        public PreviewForm(int trackId, int TrackLengthMsSeconds) 
+        public PreviewForm(int trackId, int trackLengthMs) 
         {
             InitializeComponent();
             this.trackId = trackId;
-            this.trackLengthMs = TrackLengthMsSeconds;
+            this.trackLengthMs = trackLengthMs;
             this.currentTrackPositionMs = 0; 
             // playText is still empty here, so the label is blank until Localize runs. The first
             // tick then writes the formatted text.

@@ -17,7 +17,7 @@ namespace Ripper
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button buttonPauseRecording;
         private System.Windows.Forms.Label labelRecordText;
-        private System.Windows.Forms.Button buttOnEndRecording;
+        private System.Windows.Forms.Button buttonEndRecording;
         #endregion
         #region Public Methods and Events
         /// <summary>
@@ -30,7 +30,7 @@ namespace Ripper
         {
             labelRecordText.Text = LOCAL.GetString("CDRIP_RECORD_RECORDING", "Recording...");
             buttonPauseRecording.Text = LOCAL.GetString("ACT_BTN_PAUSE", "Pause");
-            buttOnEndRecording.Text = LOCAL.GetString("tooltipStop", "Stop");
+            buttonEndRecording.Text = LOCAL.GetString("tooltipStop", "Stop");
             // Must run before the first tick, because recordText starts empty and every tick
             // overwrites the label with it.
             recordText = LOCAL.GetString("CDRIP_RECORD_RECORING_AT", "Recording at #1 seconds");
@@ -71,7 +71,7 @@ namespace Ripper
             }
         }
 
-        private void buttOnEndRecording_Click(object sender, EventArgs e)
+        private void buttonEndRecording_Click(object sender, EventArgs e)
         {
             this.Close();
             this.Dispose(true);
@@ -102,7 +102,7 @@ namespace Ripper
         {
             this.labelRecordText = new System.Windows.Forms.Label();
             this.buttonPauseRecording = new System.Windows.Forms.Button();
-            this.buttOnEndRecording = new System.Windows.Forms.Button();
+            this.buttonEndRecording = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // labelRecordText
@@ -129,17 +129,17 @@ namespace Ripper
             this.buttonPauseRecording.Visible = false;
             this.buttonPauseRecording.Click += new System.EventHandler(this.buttonPause_Click);
             // 
-            // buttOnEndRecording
+            // buttonEndRecording
             // 
-            this.buttOnEndRecording.BackColor = System.Drawing.SystemColors.ButtonFace;
-            this.buttOnEndRecording.Location = new System.Drawing.Point(388, 52);
-            this.buttOnEndRecording.Margin = new System.Windows.Forms.Padding(6);
-            this.buttOnEndRecording.Name = "buttOnEndRecording";
-            this.buttOnEndRecording.Size = new System.Drawing.Size(150, 46);
-            this.buttOnEndRecording.TabIndex = 23;
-            this.buttOnEndRecording.Text = "&Stop";
-            this.buttOnEndRecording.UseVisualStyleBackColor = false;
-            this.buttOnEndRecording.Click += new System.EventHandler(this.buttOnEndRecording_Click);
+            this.buttonEndRecording.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.buttonEndRecording.Location = new System.Drawing.Point(388, 52);
+            this.buttonEndRecording.Margin = new System.Windows.Forms.Padding(6);
+            this.buttonEndRecording.Name = "buttonEndRecording";
+            this.buttonEndRecording.Size = new System.Drawing.Size(150, 46);
+            this.buttonEndRecording.TabIndex = 23;
+            this.buttonEndRecording.Text = "&Stop";
+            this.buttonEndRecording.UseVisualStyleBackColor = false;
+            this.buttonEndRecording.Click += new System.EventHandler(this.buttonEndRecording_Click);
             // 
             // RecordForm
             // 
@@ -147,7 +147,7 @@ namespace Ripper
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(594, 108);
-            this.Controls.Add(this.buttOnEndRecording);
+            this.Controls.Add(this.buttonEndRecording);
             this.Controls.Add(this.buttonPauseRecording);
             this.Controls.Add(this.labelRecordText);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -20,7 +20,7 @@ namespace Ripper
         #region Public Methods and properties
 
         public bool closingAllowed = false;
-        private delegate void delegateDoCloseAndDispose();
+        private delegate void delegateDoClose();
         private delegate string delegateGetString();
         private delegate void delegateSetString(string value);
         private delegate int delegateGetInt();
@@ -82,7 +82,7 @@ namespace Ripper
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new delegateDoCloseAndDispose(DoClose));
+                this.Invoke(new delegateDoClose(DoClose));
                 return;
             }
             // Set before Close so the FormClosing handler lets this close through.

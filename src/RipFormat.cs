@@ -3,7 +3,7 @@ namespace Ripper
 	public enum RipFormat
 	{
 		/// <summary>
-		/// Unknown is 0, the default, and what ripFormat returns with nothing checked.
+		/// Unknown is 0, the default, and what RipTargetFormat returns with nothing checked.
 		/// </summary>
 		Unknown,
 		MFF,

@@ -173,20 +173,20 @@ namespace Ripper
             this.Controls.Add(targetSelectionForLoopbackRecording);
             MyWindowState = Ripper.WindowState.SourceSelection;
 
-            var limits = Environment.GetCommandLineArgs();
+            var arguments = Environment.GetCommandLineArgs();
 
             // GetCommandLineArgs includes the program path at index 0. Valid input is therefore
             // the path, a label, a culture name, and an optional fourth argument.
-            if ((limits.Length > 4) || (limits.Length < 3))
+            if ((arguments.Length > 4) || (arguments.Length < 3))
             {
                 MessageBox.Show(LOCAL.GetString("CDRIP_SELECTSOURCE_INVALID_ARGUMENTS", "Invalid arguments!"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
                 return;
             }
 
-            string label = limits[1];
+            string label = arguments[1];
             LOCAL.Init("StudyLocalization", Application.StartupPath);
-            LOCAL.Culture = limits[2];
+            LOCAL.Culture = arguments[2];
 
             sourceSelectionControl.Localization = LOCAL;
             targetSelectionForAudioCD.Localization = LOCAL;
@@ -199,7 +199,7 @@ namespace Ripper
 
             // Only an exact, case-sensitive "MP3" as the fourth argument enables MP3 output.
             // Anything else disables it.
-            if ((limits.Length == 4) && (limits[3] == "MP3"))
+            if ((arguments.Length == 4) && (arguments[3] == "MP3"))
             {
                 targetSelectionForAudioCD.MP3Support = true;
                 targetSelectionForLoopbackRecording.MP3Support = true;
@@ -446,7 +446,7 @@ namespace Ripper
             // match the one written in StartRecordingFromDevice.
             source = Path.GetTempPath() + fi.Name.Substring(0, fi.Name.Length - 4) + ".WAV";
 
-            switch (targetSelectionForLoopbackRecording.ripFormat)
+            switch (targetSelectionForLoopbackRecording.RipTargetFormat)
             {
                 case RipFormat.MFF:
                     destination = Path.GetTempPath() + fi.Name.Substring(0, fi.Name.Length - 4);

@@ -95,12 +95,12 @@ namespace Ripper
 				return ((DriveItem)comboBoxCDDrives.SelectedItem).Letter;
 			}
 		}
-		delegate char delegateGetSelectedDriver();
+		delegate char delegateGetSelectedDrive();
 		public char GetSelectedDrive()
 		{
 			// Invoke runs this on the UI thread and returns object, hence the cast back to char.
 			if (this.InvokeRequired)
-				return (char)this.Invoke( new delegateGetSelectedDriver(this.GetSelectedDrive) );
+				return (char)this.Invoke( new delegateGetSelectedDrive(this.GetSelectedDrive) );
 			else
 				return ((DriveItem)comboBoxCDDrives.SelectedItem).Letter;
 		}

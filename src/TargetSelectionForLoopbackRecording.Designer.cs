@@ -35,7 +35,7 @@ namespace Ripper
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TargetSelectionForLoopbackRecording));
-			this.groupBox2 = new System.Windows.Forms.GroupBox();
+			this.groupBoxTargetSelections = new System.Windows.Forms.GroupBox();
 			this.labelInfoText = new System.Windows.Forms.Label();
 			this.radioButtonMP3 = new System.Windows.Forms.RadioButton();
 			this.radioButtonWMA = new System.Windows.Forms.RadioButton();
@@ -46,30 +46,30 @@ namespace Ripper
 			this.labelTargetFile = new System.Windows.Forms.Label();
 			this.labelTargetText = new System.Windows.Forms.Label();
 			this.toolTipTargetFile = new System.Windows.Forms.ToolTip(this.components);
-			this.groupBox2.SuspendLayout();
+			this.groupBoxTargetSelections.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// groupBox2
+			// groupBoxTargetSelections
 			// 
-			this.groupBox2.BackColor = System.Drawing.Color.Transparent;
-			this.groupBox2.Controls.Add(this.labelInfoText);
-			this.groupBox2.Controls.Add(this.radioButtonMP3);
-			this.groupBox2.Controls.Add(this.radioButtonWMA);
-			this.groupBox2.Controls.Add(this.radioButtonWAV);
-			this.groupBox2.Controls.Add(this.radioButtonMFF);
-			this.groupBox2.Controls.Add(this.labelSaveFormat);
-			this.groupBox2.Controls.Add(this.buttonBrowse);
-			this.groupBox2.Controls.Add(this.labelTargetFile);
-			this.groupBox2.Controls.Add(this.labelTargetText);
-			this.groupBox2.ForeColor = System.Drawing.Color.Black;
-			this.groupBox2.Location = new System.Drawing.Point(6, 6);
-			this.groupBox2.Margin = new System.Windows.Forms.Padding(6);
-			this.groupBox2.Name = "groupBox2";
-			this.groupBox2.Padding = new System.Windows.Forms.Padding(6);
-			this.groupBox2.Size = new System.Drawing.Size(654, 550);
-			this.groupBox2.TabIndex = 13;
-			this.groupBox2.TabStop = false;
-			this.groupBox2.Text = "Target Selections";
+			this.groupBoxTargetSelections.BackColor = System.Drawing.Color.Transparent;
+			this.groupBoxTargetSelections.Controls.Add(this.labelInfoText);
+			this.groupBoxTargetSelections.Controls.Add(this.radioButtonMP3);
+			this.groupBoxTargetSelections.Controls.Add(this.radioButtonWMA);
+			this.groupBoxTargetSelections.Controls.Add(this.radioButtonWAV);
+			this.groupBoxTargetSelections.Controls.Add(this.radioButtonMFF);
+			this.groupBoxTargetSelections.Controls.Add(this.labelSaveFormat);
+			this.groupBoxTargetSelections.Controls.Add(this.buttonBrowse);
+			this.groupBoxTargetSelections.Controls.Add(this.labelTargetFile);
+			this.groupBoxTargetSelections.Controls.Add(this.labelTargetText);
+			this.groupBoxTargetSelections.ForeColor = System.Drawing.Color.Black;
+			this.groupBoxTargetSelections.Location = new System.Drawing.Point(6, 6);
+			this.groupBoxTargetSelections.Margin = new System.Windows.Forms.Padding(6);
+			this.groupBoxTargetSelections.Name = "groupBoxTargetSelections";
+			this.groupBoxTargetSelections.Padding = new System.Windows.Forms.Padding(6);
+			this.groupBoxTargetSelections.Size = new System.Drawing.Size(654, 550);
+			this.groupBoxTargetSelections.TabIndex = 13;
+			this.groupBoxTargetSelections.TabStop = false;
+			this.groupBoxTargetSelections.Text = "Target Selections";
 			// 
 			// labelInfoText
 			// 
@@ -193,18 +193,18 @@ namespace Ripper
 			this.AutoScaleDimensions = new System.Drawing.SizeF(192F, 192F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.BackColor = System.Drawing.Color.White;
-			this.Controls.Add(this.groupBox2);
+			this.Controls.Add(this.groupBoxTargetSelections);
 			this.Margin = new System.Windows.Forms.Padding(6);
 			this.Name = "TargetSelectionForLoopbackRecording";
 			this.Size = new System.Drawing.Size(674, 564);
-			this.groupBox2.ResumeLayout(false);
-			this.groupBox2.PerformLayout();
+			this.groupBoxTargetSelections.ResumeLayout(false);
+			this.groupBoxTargetSelections.PerformLayout();
 			this.ResumeLayout(false);
 
 		}
 
 		#endregion
-		private GroupBox groupBox2;
+		private GroupBox groupBoxTargetSelections;
 		private Label labelInfoText;
 		private RadioButton radioButtonMP3;
 		private RadioButton radioButtonWMA;

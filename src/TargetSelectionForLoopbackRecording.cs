@@ -39,7 +39,7 @@ namespace Ripper
 			get { return labelTargetFile.Text; }
 		}
 
-		public RipFormat ripFormat
+		public RipFormat RipTargetFormat
 		{
 			// Unknown is returned only when no button is checked.
 			get
@@ -61,7 +61,7 @@ namespace Ripper
 				this.labelSaveFormat.Text = LOCAL.GetString("CDRIP_TARGETAUDIOCD_SAVE_FORMAT", "Save format");
 				this.labelTargetText.Text = LOCAL.GetString("CDRIP_TARGETLOOPBACK_TARGETFILE", "Target file");
 				this.buttonBrowse.Text = LOCAL.GetString("homeworkBrowseButton", "Browse...");
-				this.groupBox2.Text = LOCAL.GetString("CDRIP_TARGETAUDIOCD_GROUPBOX_TARGETSELECTIONS", "Target Selections");
+				this.groupBoxTargetSelections.Text = LOCAL.GetString("CDRIP_TARGETAUDIOCD_GROUPBOX_TARGETSELECTIONS", "Target Selections");
 			}
 		}
 

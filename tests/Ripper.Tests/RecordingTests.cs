@@ -40,7 +40,7 @@ namespace Ripper.Tests
 
                 wizard.Click("buttonNext");
                 wizard.Until("get|labelRecordText|Text", "Recording at 1 seconds");
-                wizard.Click("buttOnEndRecording");
+                wizard.Click("buttonEndRecording");
                 Assert.Equal("Ripping complete! Press OK to close the application.", wizard.Message());
 
                 switch (format)
