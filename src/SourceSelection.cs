@@ -371,16 +371,13 @@ namespace Ripper
 
         private void StartRecordingLineInAudio()
         {
-            int length = 0;
-            StudyAudioDevice aux = StudyAudioDevice.Aux;
             StudyAudioDevice device = StudyAudioDevice.Microphone;
-            System.Enum deviceEnum = device;
 
-            var prevActiveCaptureDevice = mixer.GetActiveCaptureDevice(deviceEnum);
+            var prevActiveCaptureDevice = mixer.GetActiveCaptureDevice(device);
 
-            mixer.SelectActiveCaptureDevice(aux);
+            mixer.SelectActiveCaptureDevice(StudyAudioDevice.Aux);
 
-            length = StartRecordingFromDevice(mixer.GetAssociatedDevice(aux).FullName, false);
+            int length = StartRecordingFromDevice(mixer.GetAssociatedDevice(StudyAudioDevice.Aux).FullName, false);
 
             // As in the CD path, the encoding thread that closes the rendering form starts once the
             // form is shown. The single step is shown as already complete.
@@ -403,19 +400,13 @@ namespace Ripper
 
         private void StartRecordingInternetAudio()
         {
-            int length = 0;
-
-
-            StudyAudioDevice internet = StudyAudioDevice.Internet;
             StudyAudioDevice device = StudyAudioDevice.Microphone;
-            System.Enum deviceEnum = device;
 
-            var prevActiveCaptureDevice = mixer.GetActiveCaptureDevice(deviceEnum);
+            var prevActiveCaptureDevice = mixer.GetActiveCaptureDevice(device);
 
+            mixer.SelectActiveCaptureDevice(StudyAudioDevice.Internet);
 
-            mixer.SelectActiveCaptureDevice(internet);
-
-            length = StartRecordingFromDevice(mixer.GetAssociatedDevice(internet).FullName, true);
+            int length = StartRecordingFromDevice(mixer.GetAssociatedDevice(StudyAudioDevice.Internet).FullName, true);
 
             renderForm = new RenderingForm(0, 1);
             renderForm.SetProgressBarValue(1);
@@ -491,8 +482,6 @@ namespace Ripper
 
         private int StartRecordingFromDevice(string device, bool loopback)
         {
-            int recordLength = 0;
-
             tester = new AudioTester.Tester();
 
             if (loopback)
@@ -519,7 +508,7 @@ namespace Ripper
             // the length is read before the dialog is disposed.
             dialog.ShowDialog();
 
-            recordLength = dialog.GetLength;
+            int recordLength = dialog.GetLength;
 
             tester.StopRecord();
             tester.StopFileWrite();
@@ -537,8 +526,6 @@ namespace Ripper
 
         private void DoCDWaveRip()
         {
-            RipFormat rf = targetSelectionForAudioCD.RipTargetFormat;
-
             tracksToRip = targetSelectionForAudioCD.TracksToRip;
 
             // A single output file reports one 0–100 range. Separate files get 100 per selected
@@ -794,8 +781,8 @@ namespace Ripper
             ann.iAVQTrackType = TAVQTrackType.Audio;
             ann.iData = "";
             ann.iFilename = source;
-            ann.iGuiSlot = (short)0;
-            ann.iId = (short)0;
+            ann.iGuiSlot = 0;
+            ann.iId = 0;
             ann.iLabel = "";
             ann.iPeriod = recLength;
             ann.iSeekPosition = 0;
