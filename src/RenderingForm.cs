@@ -91,7 +91,7 @@ namespace Ripper
 
         }
         #endregion
-        #region Implementation
+        #region Designer Implementation
 
         protected override void Dispose(bool disposing)
         {

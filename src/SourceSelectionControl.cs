@@ -8,7 +8,7 @@ using StudentLocalization;
 namespace Ripper
 {
 	/// <summary>
-	/// The control used  to select the sourc to rip.
+	/// The control used to select the source to rip.
 	/// </summary>
 	public class SourceSelectionControl : System.Windows.Forms.UserControl
 	{

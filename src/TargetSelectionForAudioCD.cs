@@ -297,5 +297,5 @@ namespace Ripper
             this.toolTipTargetFolder.SetToolTip(this.labelRipTargetFolder, this.labelRipTargetFolder.Text);
             dlg.Dispose();
         }
-    };
-};
+    }
+}

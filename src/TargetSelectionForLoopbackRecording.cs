@@ -99,8 +99,8 @@ namespace Ripper
 			// rewrites the name.
 			if (!radioButtonMFF.Checked) { return; }
 			System.IO.FileInfo fileInfo = new System.IO.FileInfo(labelTargetFile.Text);
-			// Cuts the last four characters as a dot plus a three-letter extension, so MyRip.MFF
-			// becomes MyRip.WAV. A name under four characters makes Substring throw.
+			// Cuts the last four characters as a dot plus a three-letter extension, so MyRip.WAV
+			// becomes MyRip.MFF. A name under four characters makes Substring throw.
 			labelTargetFile.Text = fileInfo.DirectoryName + "\\" + fileInfo.Name.Substring(0, fileInfo.Name.Length - 4) + ".MFF";
 			toolTipTargetFile.SetToolTip(labelTargetFile, labelTargetFile.Text);
 		}
