@@ -99,8 +99,10 @@ namespace Ripper.Tests
             return answer;
         }
 
+        /// <summary>Ends the driver's input first: Mono's shutdown sometimes hangs on a thread blocked reading it.</summary>
         public int WaitForExit()
         {
+            process.StandardInput.Close();
             Assert.True(process.WaitForExit(60000), "the program did not end");
             return process.ExitCode;
         }
